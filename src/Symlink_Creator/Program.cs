@@ -34,13 +34,12 @@ namespace Symlink_Creator
                     Arguments = string.Join(" ", args.Concat(new []{"--engage"}).ToArray())
                 };
 
-                var proc = null as System.Diagnostics.Process;
                 try
                 {
                     // Process.Start throws Win32Exception when the user declines the elevation
                     // prompt; that is swallowed, so declining just ends the program without
                     // opening the window.
-                    proc = System.Diagnostics.Process.Start(startInfo);
+                    var proc = System.Diagnostics.Process.Start(startInfo);
                     proc.WaitForExit();
                 }
                 catch (System.ComponentModel.Win32Exception)
